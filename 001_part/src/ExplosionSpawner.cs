@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ExplosionSpawner : MonoBehaviour {
+
+	public GameObject explosion;
+	
+	/// <summary>
+	/// Toggling emit on the prefab before and after reading the hit position leaves the prefab
+	/// itself emitting false; only the spawned copy emits.
+	/// </summary>
+	public virtual void  OnCollisionEnter ( object hit   ){
+	explosion.particleEmitter.emit  =  true;
+	Component me =    ((Collision)hit).other;
+	Destroy ( base.gameObject,0f );
+	float x =    me.transform.position.x;
+	float y =    me.transform.position.y;
+	float z =    me.transform.position.z;
+	explosion.particleEmitter.emit  =  false;
+	GameObject aimExplosion =    (GameObject)Instantiate ( explosion, new Vector3 ( x, y + 5, z ), me.transform.rotation );
+	aimExplosion.particleEmitter.emit  =  true;
+	// The spawned explosion is removed after 3 seconds.
+	Destroy ( aimExplosion,3 );
+
+}
+}
