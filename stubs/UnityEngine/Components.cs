@@ -20,12 +20,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value, SendMessageOptions options) =>
             gameObject.SendMessage(methodName, value, options);
-
-        internal override void DestroyNow()
-        {
-            base.DestroyNow();
-            gameObject.components.Remove(this);
-        }
     }
 
     public class MonoBehaviour : Component

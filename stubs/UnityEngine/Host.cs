@@ -11,6 +11,7 @@ namespace UnityEngine
 {
     public static class Host
     {
+        // Game time adds up float frame times, so a due time this close to it counts as reached.
         const double Tolerance = 1e-5;
         internal static List<GameObject> scene = new List<GameObject>();
         internal static double time;

@@ -27,8 +27,6 @@ namespace UnityEngine
 
         internal static Vector3 Cross(Vector3 a, Vector3 b) =>
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
-
-        public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
     }
 
     /// <summary>A unit quaternion. Euler angles are degrees, applied roll z, then pitch x, then yaw y.</summary>
