@@ -8,7 +8,7 @@ public class TitleScreenTests : Scene
     {
         string built = null;
         Host.levelBuilder = level => built = level;
-        Make<intro>();
+        var title = Make<intro>();
 
         Step(3);
         Assert.Null(Application.loadedLevelName);
@@ -16,5 +16,6 @@ public class TitleScreenTests : Scene
         Step(1, "left ctrl");
         Assert.Equal("Widget", Application.loadedLevelName);
         Assert.Equal("Widget", built);
+        Assert.False(title.gameObject);
     }
 }
