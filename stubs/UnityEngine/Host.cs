@@ -161,7 +161,7 @@ namespace UnityEngine
 
         static void Call(MonoBehaviour behaviour, string method)
         {
-            if (!behaviour.destroyed && behaviour.gameObject.running)
+            if (behaviour.gameObject.running)
                 behaviour.Call(method);
         }
     }
