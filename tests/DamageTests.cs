@@ -78,7 +78,7 @@ public class DamageTests : Scene
     [InlineData(typeof(DamageOnCollision), "9.0", false)]
     public void EnemyShotHitsThePlayerWhoLosesItAndShowsIt(Type shotType, string shown, bool leavesImpact)
     {
-        var player = Fill(Body(Make<PlayerHealth>("player", z: 40), 2, Vector3.forward * 0));
+        var player = Fill(Body(Make<PlayerHealth>("player", z: 40), 2, new Vector3()));
         var shot = Shot(shotType);
 
         Step(10);

@@ -92,7 +92,7 @@ namespace UnityEngine
         {
             var d = worldPosition - position;
             double flat = Math.Sqrt(d.x * d.x + d.z * d.z);
-            eulerAngles = new Vector3((float)Math.Atan2(-d.y, flat), (float)Math.Atan2(d.x, d.z), 0) * (float)(180 / Math.PI);
+            eulerAngles = new Vector3((float)Math.Atan2(-d.y, flat), (float)Math.Atan2(d.x, d.z), 0) * Mathf.Rad2Deg;
         }
 
         public void LookAt(Transform target) => LookAt(target.position);

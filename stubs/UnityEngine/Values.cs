@@ -44,7 +44,7 @@ namespace UnityEngine
 
         /// <summary>The turn of the given Euler angles, in radians.</summary>
         public static Quaternion EulerAngles(float x, float y, float z) =>
-            Euler(new Vector3(x, y, z) * (float)(180 / Math.PI));
+            Euler(new Vector3(x, y, z) * Mathf.Rad2Deg);
 
         internal static Quaternion Euler(Vector3 degrees) =>
             Axis(new Vector3(0, 1, 0), degrees.y) * Axis(new Vector3(1, 0, 0), degrees.x) * Axis(new Vector3(0, 0, 1), degrees.z);
@@ -67,7 +67,7 @@ namespace UnityEngine
                 double m10 = 2.0 * (x * y + w * z), m11 = 1 - 2.0 * (x * x + z * z);
                 double m12 = 2.0 * (y * z - w * x);
                 double pitch = Math.Asin(Math.Clamp(-m12, -1, 1)), yaw = Math.Atan2(m02, m22), roll = Math.Atan2(m10, m11);
-                return Mathf.Normalize(new Vector3((float)pitch, (float)yaw, (float)roll) * (float)(180 / Math.PI));
+                return Mathf.Normalize(new Vector3((float)pitch, (float)yaw, (float)roll) * Mathf.Rad2Deg);
             }
         }
 
@@ -88,6 +88,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float Deg2Rad = (float)(Math.PI / 180);
+        internal const float Rad2Deg = (float)(180 / Math.PI);
 
         public static float Lerp(float a, float b, float t) => a + (b - a) * Math.Clamp(t, 0, 1);
 
