@@ -53,9 +53,9 @@ public class PlayerShipTests : Scene
 
     [Theory]
     [InlineData(typeof(rotater), 9, 3, 27)]
-    [InlineData(typeof(rotate), 12, 6, 36)]
-    [InlineData(typeof(TiltLimiter), 18, 14, 30)]
-    public void LeftRollsTheShipThatEasesBackAndStopsAtItsLimit(Type type, float held, float released, float limit)
+    [InlineData(typeof(rotate), 12, 6, 33)]
+    [InlineData(typeof(TiltLimiter), 18, 14, 28)]
+    public void LeftRollsTheShipThatStopsAtItsLimitAndEasesBackToLevel(Type type, float held, float released, float limit)
     {
         var roll = Make(type, "ship");
         roll.gameObject.AddComponent<Rigidbody>();
@@ -68,6 +68,8 @@ public class PlayerShipTests : Scene
         Assert.Equal(released, roll.transform.eulerAngles.z, 3);
         Step(30, "left");
         Assert.Equal(limit, roll.transform.eulerAngles.z, 3);
+        Step(20);
+        Assert.Equal(0, roll.transform.eulerAngles.z, 3);
     }
 
     [Fact]

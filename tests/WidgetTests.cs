@@ -85,10 +85,12 @@ public class WidgetTests : Scene
     }
 
     [Fact]
-    public void WindowShakePushesEveryRigidbodyRelativeToTheCamera()
+    public void WindowShakePushesEveryActiveRigidbodyRelativeToTheCamera()
     {
         MainCamera(90).gameObject.AddComponent<Shake>();
         var bodies = new[] { Make<Rigidbody>("a"), Make<Rigidbody>("b", 5) };
+        var inactive = Make<Rigidbody>("inactive");
+        inactive.gameObject.active = false;
         Host.SetAxis("Window Shake X", 1);
         Host.SetAxis("Window Shake Y", 2);
 
@@ -96,6 +98,7 @@ public class WidgetTests : Scene
 
         foreach (var body in bodies)
             Assert.InRange(Vector3.Distance(new Vector3(0.04f, 0, -0.02f), body.velocity), 0, 0.0001f);
+        Assert.Equal(new Vector3(), inactive.velocity);
     }
 
     [Fact]

@@ -504,7 +504,7 @@ public class TiltLimiter : UnityEngine.MonoBehaviour
             }
         }
         // Each frame the angle eases 2 degrees back toward 0 from either side.
-        if (transform.eulerAngles.z < 30)
+        if (transform.eulerAngles.z <= 30)
         {
             UnityEngine.Vector3 settled = transform.eulerAngles;
             settled.z = transform.eulerAngles.z - 2;

@@ -40,7 +40,7 @@ public class rotate : UnityEngine.MonoBehaviour
             } // end if
 
         // A small left tilt is reduced by 3 each frame. Going below 0 wraps to near 360.
-        if (transform.eulerAngles.z < 30)
+        if (transform.eulerAngles.z <= 30)
         {
             float leveledAngle;
             Vector3 leveledEuler;

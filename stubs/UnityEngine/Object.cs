@@ -36,7 +36,7 @@ namespace UnityEngine
         public static void DestroyObject(Object obj) => Destroy(obj, 0);
 
         public static Object[] FindSceneObjectsOfType(Type type) =>
-            Host.scene.SelectMany(o => o.components).Where(type.IsInstanceOfType).ToArray<Object>();
+            Host.scene.Where(o => o.running).SelectMany(o => o.components).Where(type.IsInstanceOfType).ToArray<Object>();
 
         internal Object MemberCopy() => (Object)MemberwiseClone();
 

@@ -43,7 +43,6 @@ namespace UnityEngine
             float nearest = float.MaxValue;
             foreach (var collider in Object.FindSceneObjectsOfType(typeof(SphereCollider)).Cast<SphereCollider>())
             {
-                if (!collider.gameObject.running) continue;
                 var offset = ray.origin - collider.transform.position;
                 float b = Vector3.Dot(offset, ray.direction);
                 float discriminant = b * b - Vector3.Dot(offset, offset) + collider.radius * collider.radius;
