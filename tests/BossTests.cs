@@ -61,10 +61,11 @@ public class BossTests : Scene
         Assert.False(part.flamer);
         Assert.DoesNotContain(true, pairs.Select(e => e.emit));
 
-        foreach (int lit in new[] { 2, 4, 8 })
+        Step(25);
+        foreach (int lit in new[] { 2, 4, 6, 8 })
         {
             Assert.Equal(0, boss.winner.win);
-            Step();
+            Step(50);
             Assert.Equal(Enumerable.Range(0, 8).Select(i => i < lit), pairs.Select(e => e.emit));
         }
         Assert.Equal(1, boss.winner.win);

@@ -82,6 +82,20 @@ public class EnemyTests : Scene
         Assert.Empty(Live("shot"));
     }
 
+    [Fact]
+    public void FlamerBurstLastsThreeSecondsThenRestsFourAndAHalf()
+    {
+        var flamer = Fill(Make<Flamer>("flamer"));
+        (flamer.flames, flamer.turret, flamer.go) = (Prefab<Rigidbody>("flame").gameObject, flamer.transform, 1);
+
+        Step(230);
+        Assert.True(flamer.flamer.emit);
+        Step(150);
+        Assert.False(flamer.flamer.emit);
+        Step(225);
+        Assert.True(flamer.flamer.emit);
+    }
+
     [Theory]
     [InlineData(typeof(TurretAimer))]
     [InlineData(typeof(TargetTracker))]

@@ -23,7 +23,7 @@ public class EnemyHealth : UnityEngine.MonoBehaviour
     public void ApplyDamage(object damage)
     {
         hitPoints = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", hitPoints, damage));
-        if (hitPoints < 1)
+        if (hitPoints < 1 && doubleCheck == 0)
         {
             // Destroy takes effect after the current frame, so the code below still reads this
             // transform. More hits can arrive before it is gone.
@@ -37,8 +37,8 @@ public class EnemyHealth : UnityEngine.MonoBehaviour
             blast.GetComponent<ParticleEmitter>().emit = true;
             UnityEngine.Object.Destroy(blast, 3f);
             UnityEngine.Object.Instantiate(smoke, new Vector3(x, y + 5, z), transform.rotation);
-            // doubleCheck keeps extra hits in the same frame from taking more than one point off
-            // the boss.
+            // doubleCheck keeps extra hits in the same frame from spawning another explosion and
+            // smoke or taking more than one point off the boss.
             if (doubleCheck == 0)
             {
                 boss.hitPoints = checked(boss.hitPoints - 1);

@@ -31,6 +31,11 @@ public class Flamer : UnityEngine.MonoBehaviour
         {
             delayToFire -= UnityEngine.Time.deltaTime;
             period -= UnityEngine.Time.deltaTime;
+            // duration counts down on every frame of the burst, not only on the firing frames.
+            if (period < 0)
+            {
+                duration -= UnityEngine.Time.deltaTime;
+            }
 
             transform.LookAt(target.position);
             GameObject flame;
@@ -43,8 +48,6 @@ public class Flamer : UnityEngine.MonoBehaviour
             if (period < 0 && delayToFire < 0)
             {
                 flamer.emit = true;
-                // duration counts down only during frames where the burst branch runs.
-                duration -= UnityEngine.Time.deltaTime;
                 if (duration < 0)
                 {
                     // When the burst ends, the timers reset, so the next burst starts 4.5 seconds

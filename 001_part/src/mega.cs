@@ -457,7 +457,7 @@ public class StarFieldSpawner : UnityEngine.MonoBehaviour
             float[] columns = new float[]
             {
                 -265f, -238.5f, -212f, -185.5f, -159f, -132.5f, -106f, -79.5f, -53f, -26.5f,
-                0f, 25.5f, 53f, 79.5f, 106f, 132.5f, 159f, 185.5f, 212f, 238.5f, 265f
+                0f, 26.5f, 53f, 79.5f, 106f, 132.5f, 159f, 185.5f, 212f, 238.5f, 265f
             };
             foreach (float column in columns)
             {
@@ -537,7 +537,7 @@ public class BOSSHP : UnityEngine.MonoBehaviour
     public UnityEngine.ParticleEmitter explosion4;
     public UnityEngine.ParticleEmitter explosion44;
     public youWin winner;
-    public int timer;
+    public float timer;
     public BOSSHP()
     {
         hitPoints = 5;
@@ -549,7 +549,7 @@ public class BOSSHP : UnityEngine.MonoBehaviour
         // winner.
         if (hitPoints < 1)
         {
-            timer = (int)(timer - UnityEngine.Time.deltaTime);
+            timer = timer - UnityEngine.Time.deltaTime;
             if (timer < 3)
             {
                 explosion1.emit = true;
@@ -565,7 +565,7 @@ public class BOSSHP : UnityEngine.MonoBehaviour
                 explosion3.emit = true;
                 explosion33.emit = true;
             }
-            if (timer == 0)
+            if (timer <= 0)
             {
                 explosion4.emit = true;
                 explosion44.emit = true;
