@@ -12,8 +12,7 @@ public class BulletImpact : UnityEngine.MonoBehaviour
 
     public BulletImpact()
     {
-        BulletImpact self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void OnCollisionEnter(object collisionInfo)

@@ -10,8 +10,7 @@ public class DamageEnflicter : UnityEngine.MonoBehaviour
 
     public DamageEnflicter()
     {
-        DamageEnflicter self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void OnCollisionEnter(object collisionInfo)

@@ -10,8 +10,7 @@ public class DamageHandler : UnityEngine.MonoBehaviour
 
     public DamageHandler()
     {
-        DamageHandler self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void ApplyDamage(object damage)

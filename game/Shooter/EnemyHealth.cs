@@ -16,8 +16,7 @@ public class EnemyHealth : UnityEngine.MonoBehaviour
 
     public EnemyHealth()
     {
-        EnemyHealth self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void ApplyDamage(object damage)

@@ -11,8 +11,7 @@ public class ExplodingEnemy : UnityEngine.MonoBehaviour
 
     public ExplodingEnemy()
     {
-        ExplodingEnemy self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void ApplyDamage(object damage)

@@ -11,8 +11,7 @@ public class ExplosiveTarget : UnityEngine.MonoBehaviour
 
     public ExplosiveTarget()
     {
-        ExplosiveTarget self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void ApplyDamage(object damage)

@@ -21,8 +21,7 @@ public class Flamer : UnityEngine.MonoBehaviour
 
     public Flamer()
     {
-        Flamer self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void Update()

@@ -15,8 +15,7 @@ public class GameOverScreen : UnityEngine.MonoBehaviour
 
     public GameOverScreen()
     {
-        GameOverScreen self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void Update()

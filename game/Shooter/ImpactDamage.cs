@@ -14,8 +14,7 @@ public class ImpactDamage : UnityEngine.MonoBehaviour
 
     public ImpactDamage()
     {
-        ImpactDamage self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void OnCollisionEnter(object collisionInfo)

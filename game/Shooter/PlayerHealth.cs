@@ -26,8 +26,7 @@ public class PlayerHealth : UnityEngine.MonoBehaviour
 
     public PlayerHealth()
     {
-        PlayerHealth self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     /// <summary>

@@ -31,8 +31,7 @@ public class StartSequence : UnityEngine.MonoBehaviour
 
     public StartSequence()
     {
-        StartSequence self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void Update()

@@ -15,8 +15,7 @@ public class TurretAim : UnityEngine.MonoBehaviour
 
     public TurretAim()
     {
-        TurretAim self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void Update()

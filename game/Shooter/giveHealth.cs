@@ -12,8 +12,7 @@ public class giveHealth : UnityEngine.MonoBehaviour
 
     public giveHealth()
     {
-        giveHealth self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void OnCollisionEnter(object collisionInfo)

@@ -11,8 +11,7 @@ public class redMove : UnityEngine.MonoBehaviour
 
     public redMove()
     {
-        redMove self = this;
-        self.InitializeFields();
+        InitializeFields();
     }
 
     public void Update()
