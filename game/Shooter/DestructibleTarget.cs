@@ -32,13 +32,11 @@ public class DestructibleTarget : MonoBehaviour {
 	float baseX =   explodeHere.position.x;
 	float baseY =   explodeHere.position.y;
 	float baseZ =   explodeHere.position.z;
-	float X1   =   baseX;
 	// The explosions go to explodeHere, shifted 10 units back on z.
-	explosion1.transform.position  =  new Vector3 ( X1, explosion1.transform.position.y, explosion1.transform.position.z );
+	explosion1.transform.position  =  new Vector3 ( baseX, explosion1.transform.position.y, explosion1.transform.position.z );
 	explosion1.transform.position  =  new Vector3 ( explosion1.transform.position.x, baseY, explosion1.transform.position.z );
 	explosion1.transform.position  =  new Vector3 ( explosion1.transform.position.x, explosion1.transform.position.y, (  baseZ  -  10  ) );
-	float X2   =   baseX;
-	explosion2.transform.position  =  new Vector3 ( X2, explosion2.transform.position.y, explosion2.transform.position.z );
+	explosion2.transform.position  =  new Vector3 ( baseX, explosion2.transform.position.y, explosion2.transform.position.z );
 	explosion2.transform.position  =  new Vector3 ( explosion2.transform.position.x, baseY, explosion2.transform.position.z );
 	explosion2.transform.position  =  new Vector3 ( explosion2.transform.position.x, explosion2.transform.position.y, (  baseZ  -  10  ) );
 	explosion1.active  =  true;

@@ -37,11 +37,9 @@ public class Flamer : UnityEngine.MonoBehaviour
             }
 
             transform.LookAt(target.position);
-            GameObject flame;
-            int pitch = 0;
             // Pitch is zeroed so the turret only turns around its vertical axis.
             Vector3 angles = transform.eulerAngles;
-            angles.x = pitch;
+            angles.x = 0;
             transform.eulerAngles = angles;
 
             if (period < 0 && delayToFire < 0)
@@ -57,7 +55,7 @@ public class Flamer : UnityEngine.MonoBehaviour
                 } // end if
                 delayToFire = delayBetweenFiring;
 
-                flame = (GameObject)UnityEngine.Object.Instantiate(flames, new Vector3(turret.position.x, turret.position.y, turret.position.z), turret.rotation);
+                GameObject flame = (GameObject)UnityEngine.Object.Instantiate(flames, new Vector3(turret.position.x, turret.position.y, turret.position.z), turret.rotation);
                 // Each projectile flies at 100 units per second along the turret's forward axis
                 // and is removed after 4 seconds.
                 flame.GetComponent<Rigidbody>().velocity = turret.TransformDirection(Vector3.forward * 100f);

@@ -12,13 +12,9 @@ public class FlattenHeight : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        int value;
-        Vector3 Position;
-
-        value = 0;
-        Position = transform.position;
-        Position.y = value;
-        transform.position = Position;
+        Vector3 position = transform.position;
+        position.y = 0;
+        transform.position = position;
     }
 
     public void Main()

@@ -27,40 +27,18 @@ public class GameOverScreen : UnityEngine.MonoBehaviour
             this.gameOver.active = true;
             countDown -= UnityEngine.Time.deltaTime;
 
-            int step;
-            float scaledX;
-            Vector3 scaleX;
-
-            float scaledY;
-            Vector3 scaleY;
-
-            float scaledZ;
-            Vector3 scaleZ;
-
-            float faderX;
-            Vector3 faderPosition;
-
             // zoom is an int, so halving reaches 0 and ends the zoom. From 40 the steps are 20,
             // 10, 5, 2, 1, 0, which adds 38 to each axis.
             if (countDown > 0 && zoom > 0.1f)
             {
                 // The step is taken before zoom is halved, so the last pass (zoom 1) adds 0.
-                step = zoom / 2;
+                int step = zoom / 2;
 
-                scaledX = this.gameOver.transform.localScale.x + step;
-                scaleX = this.gameOver.transform.localScale;
-                scaleX.x = scaledX;
-                this.gameOver.transform.localScale = scaleX;
-
-                scaledY = this.gameOver.transform.localScale.y + step;
-                scaleY = this.gameOver.transform.localScale;
-                scaleY.y = scaledY;
-                this.gameOver.transform.localScale = scaleY;
-
-                scaledZ = this.gameOver.transform.localScale.z + step;
-                scaleZ = this.gameOver.transform.localScale;
-                scaleZ.z = scaledZ;
-                this.gameOver.transform.localScale = scaleZ;
+                Vector3 scale = this.gameOver.transform.localScale;
+                scale.x += step;
+                scale.y += step;
+                scale.z += step;
+                this.gameOver.transform.localScale = scale;
 
                 zoom /= 2;
             } // end if
@@ -71,9 +49,8 @@ public class GameOverScreen : UnityEngine.MonoBehaviour
             // frame.
             if (fader.localPosition.x < 14.283f * -1)
             {
-                faderX = fader.position.x + 6.0f;
-                faderPosition = fader.position;
-                faderPosition.x = faderX;
+                Vector3 faderPosition = fader.position;
+                faderPosition.x = fader.position.x + 6.0f;
                 fader.position = faderPosition;
             } // end if
         } // end if

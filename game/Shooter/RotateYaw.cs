@@ -12,13 +12,9 @@ public class RotateYaw : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        float val;
-        Vector3 Euler;
-
-        val = transform.eulerAngles.y - 1;
-        Euler = transform.eulerAngles;
-        Euler.y = val;
-        transform.eulerAngles = Euler;
+        Vector3 angles = transform.eulerAngles;
+        angles.y = transform.eulerAngles.y - 1;
+        transform.eulerAngles = angles;
     }
 
     public void Main()

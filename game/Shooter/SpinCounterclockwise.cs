@@ -12,20 +12,13 @@ public class SpinCounterclockwise : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        float val;
-        Vector3 Euler;
+        Vector3 angles = transform.eulerAngles;
+        angles.z = transform.eulerAngles.z - 0.5f;
+        transform.eulerAngles = angles;
 
-        val = transform.eulerAngles.z - 0.5f;
-        Euler = transform.eulerAngles;
-        Euler.z = val;
-        transform.eulerAngles = Euler;
-
-        float yaw;
-        Vector3 yawEuler;
-        yaw = transform.eulerAngles.y - 0.5f;
-        yawEuler = transform.eulerAngles;
-        yawEuler.y = yaw;
-        transform.eulerAngles = yawEuler;
+        Vector3 yawAngles = transform.eulerAngles;
+        yawAngles.y = transform.eulerAngles.y - 0.5f;
+        transform.eulerAngles = yawAngles;
     }
 
     public void Main()

@@ -54,29 +54,12 @@ public class StartSequence : UnityEngine.MonoBehaviour
                 UnityEngine.Object.Destroy(readyobj, 0.0f);
             } // end if
 
-            float readyStep;
-            int startStep;
-
-            float readyX;
-            Vector3 readyPosition;
-
-            float scaledX;
-            Vector3 scaleX;
-
-            float scaledY;
-            Vector3 scaleY;
-
-            float scaledZ;
-            Vector3 scaleZ;
-
             // Each frame the label moves half of the remaining distance. From 222 it covers 111,
             // 55.5 and so on, almost all of the 222.
             if (readydist > 0.1f)
             {
-                readyStep = readydist / 2;
-                readyX = ready.position.x + readyStep;
-                readyPosition = ready.position;
-                readyPosition.x = readyX;
+                Vector3 readyPosition = ready.position;
+                readyPosition.x = ready.position.x + readydist / 2;
                 ready.position = readyPosition;
                 readydist /= 2;
             } // end if
@@ -112,22 +95,13 @@ public class StartSequence : UnityEngine.MonoBehaviour
                 {
                     // This uses int halving as in the game-over zoom. From 100 the steps are 50,
                     // 25, 12, 6, 3, 1, 0, which adds 97 to each axis.
-                    startStep = startDist / 2;
+                    int startStep = startDist / 2;
 
-                    scaledX = start.localScale.x + startStep;
-                    scaleX = start.localScale;
-                    scaleX.x = scaledX;
-                    start.localScale = scaleX;
-
-                    scaledY = start.localScale.y + startStep;
-                    scaleY = start.localScale;
-                    scaleY.y = scaledY;
-                    start.localScale = scaleY;
-
-                    scaledZ = start.localScale.z + startStep;
-                    scaleZ = start.localScale;
-                    scaleZ.z = scaledZ;
-                    start.localScale = scaleZ;
+                    Vector3 scale = start.localScale;
+                    scale.x += startStep;
+                    scale.y += startStep;
+                    scale.z += startStep;
+                    start.localScale = scale;
 
                     startDist /= 2;
                 } // end if

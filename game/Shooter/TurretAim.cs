@@ -26,24 +26,18 @@ public class TurretAim : UnityEngine.MonoBehaviour
         Vector3 targetPos = target.position;
         transform.LookAt(target.position);
         // Pitch is zeroed so the turret only yaws.
-        int pitch = 0;
-
         Vector3 angles = transform.eulerAngles;
-        angles.x = pitch;
+        angles.x = 0;
         transform.eulerAngles = angles;
 
         if (Vector3.Distance(targetPos, transform.position) < 225 && delayToFire < 0)
         {
             delayToFire = delayBetweenFiring;
-            float spawnX;
-            float spawnY;
-            float spawnZ;
-            spawnX = turret.transform.position.x;
-            spawnY = turret.transform.position.y;
-            spawnZ = turret.transform.position.z;
-            GameObject projectile;
+            float spawnX = turret.transform.position.x;
+            float spawnY = turret.transform.position.y;
+            float spawnZ = turret.transform.position.z;
             // The shot spawns 1 unit above the muzzle.
-            projectile = (GameObject)UnityEngine.Object.Instantiate(stars, new Vector3(spawnX, spawnY + 1, spawnZ), turret.transform.rotation);
+            GameObject projectile = (GameObject)UnityEngine.Object.Instantiate(stars, new Vector3(spawnX, spawnY + 1, spawnZ), turret.transform.rotation);
             // Each shot moves at 125 units per second along the muzzle's forward axis and is
             // removed after 4 seconds.
             projectile.GetComponent<Rigidbody>().velocity = turret.transform.TransformDirection(Vector3.forward * 125f);

@@ -36,13 +36,9 @@ public class giveHealth : UnityEngine.MonoBehaviour
     {
         if (used == 0)
         {
-            float val;
-            Vector3 Euler;
-
-            val = transform.eulerAngles.y + 1;
-            Euler = transform.eulerAngles;
-            Euler.y = val;
-            transform.eulerAngles = Euler;
+            Vector3 angles = transform.eulerAngles;
+            angles.y = transform.eulerAngles.y + 1;
+            transform.eulerAngles = angles;
         } // end if
     }
 

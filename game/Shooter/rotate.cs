@@ -13,72 +13,52 @@ public class rotate : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        float val;
-        Vector3 Euler;
-
         // eulerAngles.z is read in the range 0 to 360, so a left tilt is near 0 to 30 and a right
         // tilt near 330 to 360. These checks clamp values in the gap.
         if (transform.eulerAngles.z > 30)
             if (transform.eulerAngles.z < 320)
             {
-                val = 30;
-                Euler = transform.eulerAngles;
-                Euler.z = val;
-                transform.eulerAngles = Euler;
+                Vector3 angles = transform.eulerAngles;
+                angles.z = 30;
+                transform.eulerAngles = angles;
             } // end if
 
         if (transform.eulerAngles.z < 330)
             if (transform.eulerAngles.z > 30)
             {
-                float clampedAngle;
-                Vector3 clampedEuler;
-
-                clampedAngle = 330;
-                clampedEuler = transform.eulerAngles;
-                clampedEuler.z = clampedAngle;
-                transform.eulerAngles = clampedEuler;
+                Vector3 angles = transform.eulerAngles;
+                angles.z = 330;
+                transform.eulerAngles = angles;
             } // end if
 
         // A small left tilt is reduced by 3 each frame. Going below 0 wraps to near 360.
         if (transform.eulerAngles.z <= 30)
         {
-            float leveledAngle;
-            Vector3 leveledEuler;
-            leveledAngle = transform.eulerAngles.z - 3;
-            leveledEuler = transform.eulerAngles;
-            leveledEuler.z = leveledAngle;
-            transform.eulerAngles = leveledEuler;
+            Vector3 angles = transform.eulerAngles;
+            angles.z = transform.eulerAngles.z - 3;
+            transform.eulerAngles = angles;
         } // end if
         // A right tilt is raised by 3 toward 360, which wraps back to level.
         if (transform.eulerAngles.z < 360)
             if (transform.eulerAngles.z > 320)
             {
-                float raisedAngle;
-                Vector3 raisedEuler;
-                raisedAngle = transform.eulerAngles.z + 3;
-                raisedEuler = transform.eulerAngles;
-                raisedEuler.z = raisedAngle;
-                transform.eulerAngles = raisedEuler;
+                Vector3 angles = transform.eulerAngles;
+                angles.z = transform.eulerAngles.z + 3;
+                transform.eulerAngles = angles;
             } // end if
 
         if (Input.GetKey("left"))
         {
-            float leftAngle;
-            Vector3 leftEuler;
-            leftAngle = transform.eulerAngles.z + 6;
-            leftEuler = transform.eulerAngles;
-            leftEuler.z = leftAngle;
-            transform.eulerAngles = leftEuler;
+            Vector3 angles = transform.eulerAngles;
+            angles.z = transform.eulerAngles.z + 6;
+            transform.eulerAngles = angles;
         } // end if
 
         if (Input.GetKey("right"))
         {
-            float rightAngle;
-            Vector3 rightEuler;
-            rightAngle = transform.eulerAngles.z - 6;
-            rightEuler = transform.eulerAngles;
-            rightEuler.z = rightAngle;
-            transform.eulerAngles = rightEuler;
+            Vector3 angles = transform.eulerAngles;
+            angles.z = transform.eulerAngles.z - 6;
+            transform.eulerAngles = angles;
         } // end if
     }
 
