@@ -14,7 +14,7 @@ public class CollapseButton : MonoBehaviour
 	{
 		Transform tr = GameObject.FindGameObjectWithTag ("Button").transform;
 		Vector3 position = tr.transform.localPosition;
-		position.x = tr.transform.localPosition.x + (2f * -1);
+		position.x = tr.transform.localPosition.x - 2f;
 		tr.transform.localPosition = position;
 		UnityEngine.Object[] obj = FindSceneObjectsOfType (typeof (HingeJoint));
 		for (int i = 0; i < obj.Length; i++)

@@ -47,7 +47,7 @@ public class GameOverScreen : UnityEngine.MonoBehaviour
             if (countDown < 0) Application.LoadLevel("intro");
             // The test reads the local x, but the move is applied to the world x, 6 units per
             // frame.
-            if (fader.localPosition.x < 14.283f * -1)
+            if (fader.localPosition.x < -14.283f)
             {
                 Vector3 faderPosition = fader.position;
                 faderPosition.x = fader.position.x + 6.0f;

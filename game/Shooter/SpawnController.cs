@@ -358,7 +358,7 @@ public class SpawnController : MonoBehaviour
 			// shared. The red speed is negative, so those ships move the opposite way along their
 			// axis.
 			blueSpeed.speed = 1f;
-			redSpeed.speed = 0.4f * -1f;
+			redSpeed.speed = -0.4f;
 			// The red ships are placed 100 units closer than the blue pair in this wave, so they
 			// are reached first.
 			UnityEngine.Object.Instantiate(red, new Vector3(3f, 0f, num - 100f), red.transform.rotation);

@@ -197,7 +197,7 @@ public class grandEntrance : UnityEngine.MonoBehaviour
             // triggers at -19.5, so for one frame both blocks can run. The arrival block comes
             // second, so its re-enabling of the camera, ship and dummies wins over the disabling
             // done here.
-            if (transform.position.y > (19.6f * -1))
+            if (transform.position.y > -19.6f)
             {
                 UnityEngine.Vector3 position = transform.position;
                 position.y = transform.position.y - 0.2f;
@@ -248,7 +248,7 @@ public class grandEntrance : UnityEngine.MonoBehaviour
             // This runs once on arrival: it starts every turret, the flamer and the dummies, and
             // hands control back to the player. Setting enter to 0 keeps this whole sequence from
             // repeating.
-            if (transform.position.y < (19.5f * -1))
+            if (transform.position.y < -19.5f)
             {
                 warning.active = false;
                 ThrusterLeft.emit = false;
@@ -427,7 +427,7 @@ public class youWin : UnityEngine.MonoBehaviour
             }
             // The fader slides right 4 units a frame until its local x reaches -138.26. It moves
             // at the same time as the countdown.
-            if (fader.localPosition.x < (138.26f * -1))
+            if (fader.localPosition.x < -138.26f)
             {
                 UnityEngine.Vector3 faderPosition = fader.position;
                 faderPosition.x = fader.position.x + 4f;
@@ -673,7 +673,7 @@ public class gameOver : UnityEngine.MonoBehaviour
             {
                 UnityEngine.Application.LoadLevel("intro");
             }
-            if (fader.localPosition.x < (138.26f * -1))
+            if (fader.localPosition.x < -138.26f)
             {
                 UnityEngine.Vector3 faderPosition = fader.position;
                 faderPosition.x = fader.position.x + 4f;
@@ -722,7 +722,7 @@ public class DamageableTarget : UnityEngine.MonoBehaviour
     {
         // damage arrives untyped through Boo's runtime, so the subtraction goes through its
         // operator dispatch before being unboxed to int.
-        hitPoints2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", (System.Object)(hitPoints2), damage));
+        hitPoints2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", hitPoints2, damage));
         if (hitPoints2 < 1)
         {
             explosion.particleEmitter.emit = true;

@@ -7,7 +7,7 @@ using UnityEngine;
 public class redMove : UnityEngine.MonoBehaviour
 {
     public Transform ship;
-    public float speed = 0.1f * -1;
+    public float speed = -0.1f;
 
     public redMove()
     {
@@ -28,6 +28,6 @@ public class redMove : UnityEngine.MonoBehaviour
 
     internal void InitializeFields()
     {
-        speed = 0.1f * -1;
+        speed = -0.1f;
     }
 }
