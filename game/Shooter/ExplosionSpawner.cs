@@ -11,16 +11,16 @@ public class ExplosionSpawner : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnCollisionEnter ( object hit   ){
 	explosion.particleEmitter.emit  =  true;
-	Component me =    ((Collision)hit).other;
+	Component other =    ((Collision)hit).other;
 	Destroy ( base.gameObject,0f );
-	float x =    me.transform.position.x;
-	float y =    me.transform.position.y;
-	float z =    me.transform.position.z;
+	float x =    other.transform.position.x;
+	float y =    other.transform.position.y;
+	float z =    other.transform.position.z;
 	explosion.particleEmitter.emit  =  false;
-	GameObject aimExplosion =    (GameObject)Instantiate ( explosion, new Vector3 ( x, y + 5, z ), me.transform.rotation );
-	aimExplosion.particleEmitter.emit  =  true;
+	GameObject blast =    (GameObject)Instantiate ( explosion, new Vector3 ( x, y + 5, z ), other.transform.rotation );
+	blast.particleEmitter.emit  =  true;
 	// The spawned explosion is removed after 3 seconds.
-	Destroy ( aimExplosion,3 );
+	Destroy ( blast,3 );
 
 }
 }
